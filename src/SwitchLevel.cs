@@ -18,6 +18,7 @@ public class SwitchLevel : MonoBehaviour
 		// The saved quality is applied only on Android.
 		if (Application.platform == RuntimePlatform.Android)
 			QualitySettings.SetQualityLevel(PlayerPrefs.GetInt("Quality",0),true);
+		AudioListener.volume=PlayerPrefs.GetInt("PlaySound",1);
 	}
 	void Start ()
 	{

@@ -30,6 +30,7 @@ public class TextInfo : MonoBehaviour {
 		colorr.a=1;
 		guiText.color=colorr;
 		guiText.enabled=true;
+		fadeAnim=false;
 		// Fading starts one second after a message appears, and the alpha then falls 0.6 per
 		// second, so a full fade takes about 1.7 s.
 		Invoke("startFade",1);

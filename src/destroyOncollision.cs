@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Its collision handler is empty, so this component changes nothing.
+/// Destroys its own object on any collision.
 /// </summary>
 public class destroyOncollision : MonoBehaviour {
 
@@ -16,5 +16,6 @@ public class destroyOncollision : MonoBehaviour {
 	
 	void OnCollisionEnter(Collision other)
 	{
+		Destroy(gameObject);
 	}
 }

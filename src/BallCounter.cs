@@ -61,7 +61,8 @@ public class BallCounter : MonoBehaviour {
 	void CheckBallRecord()
 	{
 		string key=recordKeys[gameType];
-		if (PlayerPrefs.GetInt(key,0)==0 || ballsUsed<PlayerPrefs.GetInt(key,0))
+		int record=PlayerPrefs.GetInt(key,0);
+		if (record==0 || ballsUsed<record)
 			PlayerPrefs.SetInt(key,ballsUsed);
 	}
 }

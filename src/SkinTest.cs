@@ -83,6 +83,7 @@ public class SkinTest : MonoBehaviour {
 		// On slide of whichever panel currentMenu names.
 		if (slideMainOff==true)
 		{
+			slideMainOn=false;
 			// Movement scales with frame time; at slideSpeed 1000 and 60 fps each frame moves
 			// about 16.7px.
 			menuMainX+=Time.deltaTime*slideSpeed;
@@ -120,6 +121,7 @@ public class SkinTest : MonoBehaviour {
 		}
 		if (slideGameTypeOff==true)
 		{
+			slideGameTypeOn=false;
 			menuGameTypeX+=Time.deltaTime*slideSpeed;
 			if (menuGameTypeX>offScreenX)
 			{
@@ -145,6 +147,7 @@ public class SkinTest : MonoBehaviour {
 		}
 		if (slideLevelsOff==true)
 		{
+			slideLevelsOn=false;
 			menuLevelsX+=Time.deltaTime*slideSpeed;
 			if (menuLevelsX>offScreenX)
 			{
@@ -164,6 +167,7 @@ public class SkinTest : MonoBehaviour {
 		}
 		if (slideOptionsOff==true)
 		{
+			slideOptionsOn=false;
 			menuOptionsX+=Time.deltaTime*slideSpeed;
 			if (menuOptionsX>offScreenX)
 			{
@@ -183,6 +187,7 @@ public class SkinTest : MonoBehaviour {
 		}
 		if (slideChallengeOff==true)
 		{
+			slideChallengeOn=false;
 			menuChallengeX+=Time.deltaTime*slideSpeed;
 			if (menuChallengeX>offScreenX)
 			{
@@ -202,6 +207,7 @@ public class SkinTest : MonoBehaviour {
 		}
 		if (slideHighScoreOff==true)
 		{
+			slideHighScoreOn=false;
 			menuHighScoreX+=Time.deltaTime*slideSpeed;
 			if (menuHighScoreX>offScreenX)
 			{
@@ -221,6 +227,7 @@ public class SkinTest : MonoBehaviour {
 		}
 		if (slideFaqOff==true)
 		{
+			slideFaqOn=false;
 			menuFaqX+=Time.deltaTime*slideSpeed;
 			if (menuFaqX>offScreenX)
 			{
@@ -430,9 +437,9 @@ public class SkinTest : MonoBehaviour {
 			hSliderValue = GUI.HorizontalScrollbar(hSliderRect,hSliderValue,1.0F,1f,10f);
 			hSliderValue = Mathf.Round(hSliderValue);
 			GUI.Label(new Rect((int)menuOptionsX-50,255,340,80),"Graphics quality : "+Qualities());
-			// Range 0 to 4 with thumb size 1, so the rounded value stays within 0..4 and the case
+			// Range 0 to 5 with thumb size 1, so the rounded value stays within 0..4 and the case
 			// for 5 in Qualities is not reached from this slider.
-			QualitySliderV= Mathf.Round(GUI.HorizontalScrollbar(new Rect((int)menuOptionsX,290,240,20),QualitySliderV,1.0f,0f,4f));
+			QualitySliderV= Mathf.Round(GUI.HorizontalScrollbar(new Rect((int)menuOptionsX,290,240,20),QualitySliderV,1.0f,0f,5f));
 
 			if (GUI.Button(new Rect((int)menuOptionsX,440,240,60),"Back"))
 			{
@@ -572,7 +579,7 @@ public class SkinTest : MonoBehaviour {
 	}
 	void Exit()
 	{
-		System.Diagnostics.Process.GetCurrentProcess().Kill();
+		Application.Quit();
 	}
 	/// <summary>
 	/// Reset is also run by the Unity editor when the component is reset; it restores only the main

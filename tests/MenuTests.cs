@@ -38,6 +38,15 @@ public class MenuTests
 		Do("click Back");
 		Assert.Null(Drawn(shown));
 		Assert.InRange(Drawn("Play").rect.x, 500, 540);
+
+		// Back while the panel still slides in, then the same button while the main menu still does.
+		foreach (var (text, seconds) in new[] { (button, 1.2f), ("Back", 0.8f), (button, 3f) })
+		{
+			Engine.Tap(Drawn(text).rect.center);
+			Engine.Run(seconds);
+		}
+		Assert.Null(Drawn("Play"));
+		Assert.InRange(Drawn(shown).rect.x, 400, 700);
 	}
 
 	[Theory]
@@ -103,8 +112,8 @@ public class MenuTests
 		Do($"tap {bars[0].rect.x + bars[0].rect.width - 1} {bars[0].rect.center.y}", $"tap {bars[1].rect.x + bars[1].rect.width - 1} {bars[1].rect.center.y}");
 		Assert.NotNull(Drawn("Joystick sensitivity : 9"));
 		Assert.Equal(4f, PlayerPrefs.GetFloat("JoySensitivity", 4f));
-		Assert.NotNull(Drawn("Graphics quality : Good"));
-		Assert.Equal(3, PlayerPrefs.GetInt("Quality"));
+		Assert.NotNull(Drawn("Graphics quality : Beautiful"));
+		Assert.Equal(4, PlayerPrefs.GetInt("Quality"));
 		Do("click Back");
 		Assert.Equal(9f, PlayerPrefs.GetFloat("JoySensitivity"));
 	}
@@ -128,6 +137,7 @@ public class MenuTests
 		player.StandardInput.Close();
 		string output = player.StandardOutput.ReadToEnd();
 		Assert.True(player.WaitForExit(30000));
+		Assert.Equal(0, player.ExitCode);
 		Assert.Contains("Chartboost init(", output);
 		Assert.Contains("Chartboost showInterstitial(", output);
 		Assert.DoesNotContain("> click Play", output);

@@ -24,6 +24,8 @@ namespace UnityEngine
 		public static RuntimePlatform platform;
 		/// <summary>Swaps to the scene of that name at the end of the frame.</summary>
 		public static void LoadLevel(string name) => Engine.nextScene = name;
+		/// <summary>Ends the run as a normal quit, with exit code 0.</summary>
+		public static void Quit() => Environment.Exit(0);
 	}
 
 	public static class Screen

@@ -25,7 +25,7 @@ public class mocOblicz : MonoBehaviour {
 	void Start () {
 		hSliderValue=40;
 		
-		guiText.guiText.pixelOffset=new Vector2(-Screen.width/2+10,Screen.height/2-40);
+		guiText.pixelOffset=new Vector2(-Screen.width/2+10,Screen.height/2-40);
 	}
 	
 	// Update is called once per frame

@@ -2,21 +2,21 @@ using UnityEngine;
 
 public class TextInfo : MonoBehaviour {
 	public GameObject destiny;
-	Color colorr;
+	Color textColor;
 	bool fadeAnim=true;
 	// Use this for initialization
 	void Start () {
 		// The working copy of the text colour; fading edits its alpha and writes the whole colour
 		// back.
-		colorr=guiText.color;
+		textColor=guiText.color;
 	}
 	
 	// Update is called once per frame
 	void Update () {
 		if(fadeAnim==true){
 						if(guiText.color.a>0){
-				 				colorr.a-=.6f*Time.deltaTime;
-								guiText.color=colorr;
+				 				textColor.a-=.6f*Time.deltaTime;
+								guiText.color=textColor;
 				 			}else{
 				 				guiText.enabled=false;
 								fadeAnim=false;
@@ -27,8 +27,8 @@ public class TextInfo : MonoBehaviour {
 	void TextToDisplay(string text)
 	{
 		guiText.text = text;
-		colorr.a=1;
-		guiText.color=colorr;
+		textColor.a=1;
+		guiText.color=textColor;
 		guiText.enabled=true;
 		fadeAnim=false;
 		// Fading starts one second after a message appears, and the alpha then falls 0.6 per

@@ -43,10 +43,9 @@ public class SwitchLevel : MonoBehaviour
 		// Requires a scene object named "Level" followed by the number; Find returns null
 		// otherwise, and the move fails.
 		Vector3 move=GameObject.Find("Level"+level).transform.position;
-		Vector3 movetmp=move;
 		// Keeps the thrower's own height and turns it to face the target only horizontally.
-		movetmp.y=this.transform.position.y;
-		this.transform.position=movetmp;
+		move.y=this.transform.position.y;
+		this.transform.position=move;
 		Vector3 lookat=kosz.transform.position;
 		lookat.y=this.transform.position.y;
 		this.transform.LookAt(lookat);

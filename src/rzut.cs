@@ -86,9 +86,7 @@ public class rzut : MonoBehaviour {
 	{
 		if(!forceApplied)
 		{
-			GameObject stats;
-			stats=GameObject.Find("StatsPower");
-			mocOblicz slider=(mocOblicz)stats.GetComponent(typeof(mocOblicz));
+			mocOblicz slider=GameObject.Find("StatsPower").GetComponent<mocOblicz>();
 			// A power of 1 to 40 gives a force of 13 to 52.
 			moc=slider.sliderValue+12f;
 			rigidbody.useGravity=true;

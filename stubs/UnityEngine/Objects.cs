@@ -68,7 +68,6 @@ namespace UnityEngine
 		public AudioSource audio => gameObject.GetComponent<AudioSource>();
 		public GUIText guiText => gameObject.GetComponent<GUIText>();
 		public GUITexture guiTexture => gameObject.GetComponent<GUITexture>();
-		public Component GetComponent(Type type) => gameObject.GetComponent(type);
 
 		/// <summary>Calls a method of this component by name, whatever its access; an exception in it is logged.</summary>
 		internal bool Call(string methodName, params object[] args)

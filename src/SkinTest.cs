@@ -317,13 +317,13 @@ public class SkinTest : MonoBehaviour {
 				// fifty balls, 5 hundred balls, 6 extreme.
 				gameType=4; //50 Balls without timer
 					levelToLoad=1;
-					ParseData(); 
+					LoadLevel(); 
 			}
 			if (GUI.Button(new Rect((int)menuGameTypeX,340,240,60),"100 balls"))
 			{
 				gameType=5; //100 Balls without timer
 					levelToLoad=1;
-					ParseData(); 
+					LoadLevel(); 
 			}
 			if (GUI.Button(new Rect((int)menuGameTypeX,540,240,60),"Back"))
 			{
@@ -372,7 +372,7 @@ public class SkinTest : MonoBehaviour {
 				{
 					levelToLoad=i;
 					gameType=0;
-					ParseData(); 
+					LoadLevel(); 
 				} //if Select level
 				// GUI.enabled persists across later GUI calls, so it is restored after each button
 				// to keep locked state from leaking to the next one.
@@ -457,7 +457,7 @@ public class SkinTest : MonoBehaviour {
 			{
 				gameType=1;
 				levelToLoad=1;
-				ParseData();
+				LoadLevel();
 			}
 			// Each tier needs the Unlocked value set when the previous challenge tier is
 			// completed: 1 for Medium, 2 for Hard, 3 for Extreme.
@@ -467,7 +467,7 @@ public class SkinTest : MonoBehaviour {
 				{
 					gameType=2;
 					levelToLoad=1;
-					ParseData();
+					LoadLevel();
 				}
 				GUI.Label(new Rect((int)menuChallengeX-50,145,340,80),"Complete 20 levels");
 			}
@@ -486,7 +486,7 @@ public class SkinTest : MonoBehaviour {
 				{
 					gameType=3;
 					levelToLoad=1;
-					ParseData();
+					LoadLevel();
 				}
 				GUI.Label(new Rect((int)menuChallengeX-50,245,340,80),"Complete 30 levels");
 			}
@@ -506,7 +506,7 @@ public class SkinTest : MonoBehaviour {
 				{
 					gameType=6;
 					levelToLoad=1;
-				ParseData();
+				LoadLevel();
 				}
 				GUI.Label(new Rect((int)menuChallengeX-50,345,340,80),"Complete 40 levels");
 			}
@@ -569,7 +569,7 @@ public class SkinTest : MonoBehaviour {
 		
 		//END SCORE
 	}
-	void ParseData()
+	void LoadLevel()
 	{
 		// The level scene takes its start level and mode from these keys in SwitchLevel.Start, so
 		// both must be stored before loading.

@@ -594,8 +594,8 @@ public class SkinTest : MonoBehaviour {
 		slideSpeed=1000;
 		offScreenX =Screen.width+20;
 		onScreenX = (Screen.width/2)-120;
-		menuMainX = (Screen.width/2)-120;
-		menuLevelsX = Screen.width+20;
+		menuMainX = onScreenX;
+		menuLevelsX = offScreenX;
 		currentMenu=Menus.main;
 	}
 	string Qualities()

@@ -22,8 +22,7 @@ public class SwitchLevel : MonoBehaviour
 	}
 	void Start ()
 	{
-		// Set by the menu before loading; GetInt without a default returns 0 when missing, and no
-		// "Level0" marker is looked up unless one exists.
+		// Set by the menu before loading; GetInt without a default returns 0 when missing.
 		level=PlayerPrefs.GetInt("LevelToLoad");
 		gameType=PlayerPrefs.GetInt("GameType");
 		AdjustMaxLevel();
@@ -83,7 +82,7 @@ public class SwitchLevel : MonoBehaviour
 		destinyBalls.SendMessage("CurrentLevel",level);
 		switch(gameType)
 		{
-			case 1: //Easy1
+			case 1: //Easy
 				if (level>PlayerPrefs.GetInt("CEasy",0))
 				{
 				PlayerPrefs.SetInt("CEasy",level);
